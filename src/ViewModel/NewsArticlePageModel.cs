@@ -1,0 +1,68 @@
+using Acr.UserDialogs;
+using PrivoMex.Model;
+using MVVMBase;
+using System;
+using Xamarin.Forms;
+
+namespace PrivoMex.ViewModel
+{
+    public class NewsArticlePageModel : BaseViewModel
+    {
+        string link;
+        int id;
+
+        public DateTime PublicationDate { get; set; }
+
+        public string Title { get; set; }
+
+        public ImageSource IllustrationSource { get; set; }
+
+        public string BodyText { get; set; }
+
+        public bool DataLoaded { get; set; }
+
+        /// <summary>
+        /// Only the ID is taken from the feed item; everything shown is fetched again by ID.
+        /// </summary>
+        public NewsArticlePageModel(NewsFeedItemModel item)
+        {            
+            id = item.ID;
+            LoadNewsFeed();
+        }
+
+        private async void LoadNewsFeed()
+        {
+            try
+            {
+                UserDialogs.Instance.ShowLoading("Завантаження");
+                var client = new WordPressPCL.WordPressClient("https://news.example/wp-json/", "wp/v2/");
+                var post = await client.Posts.GetByID(id, false, false);                
+                // The featured image is fetched before any field is set, so a post whose media
+                // lookup fails shows nothing at all.
+                var image = await client.Media.GetByID(post.FeaturedMedia, false, false);
+                    IllustrationSource = ImageSource.FromUri(new Uri(image.SourceUrl));
+                    PublicationDate = post.Date;
+                    Title = post.Title.Rendered;
+                    BodyText = post.Content.Rendered;
+                    // DataLoaded stays false on any failure, since the empty catch swallows the
+                    // error.
+                    DataLoaded = true;
+                    
+                    // Properties are plain auto-properties, so the view only sees the new values
+                    // through these explicit notifications.
+                    RaisePropertyChanged("IllustrationSource");
+                    RaisePropertyChanged("PublicationDate");
+                    RaisePropertyChanged("Title");
+                    RaisePropertyChanged("BodyText");                
+                    RaisePropertyChanged("DataLoaded");
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                UserDialogs.Instance.HideLoading();
+            }            
+        }
+    }
+}

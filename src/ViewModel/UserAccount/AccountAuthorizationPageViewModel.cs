@@ -1,0 +1,205 @@
+using Acr.UserDialogs;
+using Newtonsoft.Json;
+using PrivoMex.Model;
+using PrivoMex.Model.Abstractions;
+using PrivoMex.View.UserAccount;
+using MVVMBase;
+using MVVMBase.Commands;
+using RestSharp;
+using RestSharp.Serialization.Json;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace PrivoMex.ViewModel.UserAccount
+{
+    public class AccountAuthorizationPageViewModel : BaseViewModel
+    {
+        private IUserAccountService userAccountService;
+        private IUserSettingsService userSettingsService;
+        private string phoneNumber;
+        private string selectedPhoneCode;
+
+        public string OTPassword { get; set; }
+
+        public string ContractNumber { get; set; }
+        public bool CanRequestOTP { get; set; }
+
+        public string SelectedPhoneCode
+        {
+            get
+            {
+
+                // With no stored code, falls back to the first three-character entry in
+                // PhoneCodes; null if none exists.
+                if (string.IsNullOrWhiteSpace(selectedPhoneCode))
+                    return PhoneCodes.FirstOrDefault(arg => arg.Length == 3);
+                else return selectedPhoneCode;
+            }
+            set
+            {
+                // Values of any other length are rejected and a change notification is raised so
+                // the picker reverts to the stored code.
+                if (value.Length == 3)
+                    selectedPhoneCode = value;
+                else
+                    RaisePropertyChanged("SelectedPhoneCode");
+            }
+        }
+
+        /// <summary>
+        /// вычисляет телефон без тире
+        /// </summary>
+        private string GetClearPhoneNumber()
+        {
+            // Reads the backing field, not the property, so it throws NullReferenceException until
+            // a code has been chosen.
+            if (selectedPhoneCode.Length == 3)
+            {
+                string result;
+                // Example: code "067" and "123-45-67" give "0671234567".
+                result = SelectedPhoneCode + Regex.Replace(PhoneNumber, "-", "");
+                return result;
+            }
+            else
+            {
+                throw new Exception("Не вірний код оператора.");
+            }
+        }
+
+        public string PhoneNumber
+        {
+            get
+            {
+                return phoneNumber;
+            }
+            set
+            {
+                // At length 4 or 7 a dash is inserted before the last digit, e.g. "1234" becomes
+                // "123-4"; if the last char is already a dash it is removed, which handles
+                // backspace.
+                if (value.Length == 4 || value.Length == 7)
+                {
+                    if (value.Last() != '-')
+                        value = value.Insert(value.Length - 1, "-");
+                    else
+                        value = value.Remove(value.Length - 1, 1);
+                }
+
+                phoneNumber = value;
+                RaisePropertyChanged("PhoneNumber");
+            }
+        }
+
+        public List<string> PhoneCodes { get; set; }
+
+        public MvvmCommand GetPasswordCommand
+        {
+            get
+            {
+                Action<object> execute = o =>
+                {
+                    try
+                    {
+                        if (CanRequestOTP)
+                        {
+                            // Blocks repeat requests; re-enabled 30 seconds later from a
+                            // background continuation.
+                            CanRequestOTP = false;
+                            RaisePropertyChanged("CanRequestOTP");
+                            UserDialogs.Instance.Toast("Запит на отримання паролю відправлено!");
+                            UserDialogs.Instance.ShowLoading("Завантаження");
+                            IUserAccountService service = DependencyService.Get<IUserAccountService>();
+                            // The result is ignored; only an exception counts as failure and shows
+                            // the alert.
+                            bool result = service.GetPassword(ContractNumber, GetClearPhoneNumber());
+                            UserDialogs.Instance.HideLoading();
+                            // Scheduled only after a successful call; if GetPassword throws,
+                            // CanRequestOTP stays false and no further request can be sent.
+                            Task.Delay(30 * 1000).ContinueWith(r => { CanRequestOTP = true; RaisePropertyChanged("CanRequestOTP");});
+
+                        }
+                        else
+                        UserDialogs.Instance.Toast("Пароль відправлено. Будь ласка, зачекайте.");
+                    }
+                    catch (Exception ex)
+                    {
+                        UserDialogs.Instance.Alert($"Помилка при запиту паролю", "Помилка");
+                    }
+                };
+
+                Predicate<object> canExecute = o => { return true; };
+
+                return new MvvmCommand(execute, canExecute);
+            }
+        }
+
+        public MvvmCommand AuthorizeCommand
+        {
+            get
+            {
+                Action<object> execute = o =>
+                {
+                    try
+                    {
+                        if (string.IsNullOrWhiteSpace(OTPassword))
+                        {
+                            UserDialogs.Instance.Alert($"Будь ласка, введіть пароль з СМС", "Помилка");
+                            return;
+                        }
+
+                        UserDialogs.Instance.ShowLoading("Завантаження");
+
+                        // Uses the userAccountService field, which this class never assigns; a
+                        // null field lands in the catch.
+                        bool result = userAccountService.Login(ContractNumber, OTPassword);
+
+                        // Session data is stored globally before the contract list loads and is
+                        // kept even if a later step throws.
+                        App.DannieContrakta = new DannieContrakta()
+                        {
+                            NomerContrakta = ContractNumber,
+                            NomerPotochnogoContrakta = ContractNumber,
+                            NomerTelefona = GetClearPhoneNumber(),
+                            ParolSessii = OTPassword
+                        };
+
+                        List<Contract> res = userAccountService.GetContractsList(ContractNumber, OTPassword);
+                        // A single contract opens its menu directly; zero or several show the
+                        // selection page.
+                        if (res.Count == 1)
+                        {                            
+                            UserAccountDataModel data = userAccountService.GetMasterData(ContractNumber, OTPassword, ContractNumber);
+                            App.Navigation.PushAsync(new ProgramMenuPage(data));
+                        }
+                        else
+                        {
+                            App.Navigation.PushAsync(new AccountProgramsPage(res));
+                        }
+
+                        userSettingsService.SetUserContractNumber(ContractNumber);
+                        // Saved with dashes, unlike the dash-free number sent to the service.
+                        userSettingsService.SetUserPhoneNumber(SelectedPhoneCode + PhoneNumber);
+
+                        UserDialogs.Instance.HideLoading();
+                    }
+                    catch (Exception ex)
+                    {
+                        UserDialogs.Instance.Alert($"Помилка при авторизації. Будь ласка, перевірте логін та пароль.", "Помилка");
+                    }
+                    finally
+                    {
+                        UserDialogs.Instance.HideLoading();
+                    }
+                };
+
+                Predicate<object> canExecute = o => { return true; };
+
+                return new MvvmCommand(execute, canExecute);
+            }
+        }
+    }
+}
