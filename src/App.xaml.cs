@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using PrivoMex.Model;
-using PrivoMex.Model.DocumentsPageModel;
-using PrivoMex.Model.MainPageModel;
+using static PrivoMex.Model.DocumentsPageModel;
+using static PrivoMex.Model.MainPageModel;
 using PrivoMex.ViewModel;
 
 using Xamarin.Forms;
@@ -143,6 +143,14 @@ namespace PrivoMex
 			Navigation = MainPage.Navigation;
 			MainNavigationPage = MainPage;
 		}
+
+		/// <summary>
+		/// Addresses of the insurer's servers: the news site, the push-token registration and the
+		/// personal-account service. A run may point them at another server.
+		/// </summary>
+		public static string NewsUrl = "https://news.example/wp-json/";
+		public static string PushRegisterUrl = "https://www.insurer.example/pnfw/register/";
+		public static string AccountServiceUrl = "http://owa.insurer.example:8089/Service.asmx";
 
 		public static string PayUserID;
 		public static string PayAmount;

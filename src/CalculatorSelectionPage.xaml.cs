@@ -1,4 +1,4 @@
-using PrivoMex.Model.MainPageModel;
+using static PrivoMex.Model.MainPageModel;
 using PrivoMex.ViewModel;
 
 using Xamarin.Forms;

@@ -3,7 +3,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using PrivoMex.Helpers;
-using PrivoMex.Model.DocumentsPageModel;
+using static PrivoMex.Model.DocumentsPageModel;
 using PrivoMex.ViewModel;
 using Plugin.FirebasePushNotification;
 using Plugin.GoogleAnalytics;

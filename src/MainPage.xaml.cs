@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PrivoMex.Model;
-using PrivoMex.Model.MainPageModel;
+using static PrivoMex.Model.MainPageModel;
 using PrivoMex.ViewModel;
 
 using Plugin.Share;

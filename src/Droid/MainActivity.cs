@@ -1,27 +1,17 @@
-using Android;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
-using Android.Net;
 using Android.OS;
-using Android.Provider;
 using Android.Runtime;
-using Android.Widget;
 using Xamarin.Forms;
 
 using System;
-using Android.Util;
 
 using System.IO;
 using PrivoMex;
 using Plugin.CurrentActivity;
-using Plugin.LocalNotifications;
-using Plugin.Share;
-using Acr.UserDialogs;
 using Xamarin.Forms.Platform.Android;
-using AUri = Android.Net.Uri;
-using AndroidX.Core.Content;
 
 namespace PrivoMex.Droid
 {

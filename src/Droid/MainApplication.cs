@@ -58,11 +58,15 @@ namespace PrivoMex.Droid
 
             CrossFirebasePushNotification.Current.OnNotificationOpened += (s, p) =>
             {
-                // When Navigation is null, the tap is ignored and no page opens.
+                // When Navigation is null, the tap launched the app: App's constructor opens the news.
                 if (App.Navigation != null)
                 {
                     // Each tap pushes a new NewsPage, even if one is already on the stack.
                     App.Navigation.PushAsync(new PrivoMex.View.NewsPage());
+                }
+                else
+                {
+                    App.OpenNewsPage = true;
                 }
             };         
         }

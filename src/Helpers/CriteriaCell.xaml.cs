@@ -1,6 +1,5 @@
 using HtmlLabel.Forms.Plugin.Abstractions;
 using PrivoMex.ViewModel;
-using MVVMBase.Communication;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

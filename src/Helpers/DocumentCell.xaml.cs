@@ -1,5 +1,4 @@
 using PrivoMex.ViewModel;
-using MVVMBase.Communication;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

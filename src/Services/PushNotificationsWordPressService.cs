@@ -11,6 +11,8 @@ using System.Net.Security;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 
+[assembly: Dependency(typeof(PrivoMex.Services.PushNotificationsWordPressService))]
+
 namespace PrivoMex.Services
 {
     /// <inheritdoc />
@@ -27,7 +29,7 @@ namespace PrivoMex.Services
             {
                 // The token is put into the URL unescaped and also sent in the body, so the server
                 // receives the same fields twice.
-                var Path = $"https://www.insurer.example/pnfw/register/?os={deviceOS}&token={token}&email=user@mail.example";
+                var Path = $"{App.PushRegisterUrl}?os={deviceOS}&token={token}&email=user@mail.example";
                 // This parameter object is built but never sent; the request body is formed from
                 // the string below.
                 var param = new RegisterTokenRequestParameter

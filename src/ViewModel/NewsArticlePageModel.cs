@@ -35,7 +35,7 @@ namespace PrivoMex.ViewModel
             try
             {
                 UserDialogs.Instance.ShowLoading("Завантаження");
-                var client = new WordPressPCL.WordPressClient("https://news.example/wp-json/", "wp/v2/");
+                var client = new WordPressPCL.WordPressClient(App.NewsUrl, "wp/v2/");
                 var post = await client.Posts.GetByID(id, false, false);                
                 // The featured image is fetched before any field is set, so a post whose media
                 // lookup fails shows nothing at all.

@@ -36,7 +36,7 @@ namespace PrivoMex.ViewModel
             try
             {
                 UserDialogs.Instance.ShowLoading("Завантаження");
-                var client = new WordPressClient("https://news.example/wp-json/", "wp/v2/");
+                var client = new WordPressClient(App.NewsUrl, "wp/v2/");
                 var posts = await client.Posts.GetAll(false, false);
                 // An empty result triggers one retry after two seconds; canRetry false stops it
                 // from recursing again.

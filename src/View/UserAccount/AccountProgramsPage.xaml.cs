@@ -5,7 +5,6 @@ using PrivoMex.View.UserAccount;
 using PrivoMex.ViewModel.UserAccount;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using MVVMBase.Skinning;
 using PrivoMex.Model.Abstractions;
 
 namespace PrivoMex.View.UserAccount

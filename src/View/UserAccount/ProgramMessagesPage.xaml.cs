@@ -1,4 +1,3 @@
-using MVVMBase.Skinning;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,6 +1,5 @@
 using PrivoMex.Model;
 using PrivoMex.ViewModel.UserAccount;
-using MVVMBase.Skinning;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

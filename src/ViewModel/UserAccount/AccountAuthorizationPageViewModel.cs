@@ -23,10 +23,28 @@ namespace PrivoMex.ViewModel.UserAccount
         private string phoneNumber;
         private string selectedPhoneCode;
 
+        /// <summary>
+        /// Takes the account and settings services, and fills the contract and phone saved at the
+        /// last login back in.
+        /// </summary>
+        public AccountAuthorizationPageViewModel()
+        {
+            userAccountService = DependencyService.Get<IUserAccountService>();
+            userSettingsService = DependencyService.Get<IUserSettingsService>();
+
+            ContractNumber = userSettingsService.GetUserContractNumer();
+            string savedPhone = userSettingsService.GetUserPhoneNumber();
+            if (!string.IsNullOrEmpty(savedPhone) && savedPhone.Length > 3)
+            {
+                SelectedPhoneCode = savedPhone.Substring(0, 3);
+                PhoneNumber = savedPhone.Substring(3);
+            }
+        }
+
         public string OTPassword { get; set; }
 
         public string ContractNumber { get; set; }
-        public bool CanRequestOTP { get; set; }
+        public bool CanRequestOTP { get; set; } = true;
 
         public string SelectedPhoneCode
         {
@@ -94,7 +112,10 @@ namespace PrivoMex.ViewModel.UserAccount
             }
         }
 
-        public List<string> PhoneCodes { get; set; }
+        /// <summary>
+        /// Ukraine's mobile operator codes.
+        /// </summary>
+        public List<string> PhoneCodes { get; set; } = new List<string> { "050", "063", "066", "067", "068", "073", "093", "095", "096", "097", "098", "099" };
 
         public MvvmCommand GetPasswordCommand
         {
@@ -153,8 +174,6 @@ namespace PrivoMex.ViewModel.UserAccount
 
                         UserDialogs.Instance.ShowLoading("Завантаження");
 
-                        // Uses the userAccountService field, which this class never assigns; a
-                        // null field lands in the catch.
                         bool result = userAccountService.Login(ContractNumber, OTPassword);
 
                         // Session data is stored globally before the contract list loads and is

@@ -1,0 +1,9 @@
+namespace PrivoMex.ViewModel
+{
+    /// <summary>
+    /// Nothing opens ResultPage; its view model holds nothing.
+    /// </summary>
+    public class ResultPageViewModel : MVVMBase.BaseViewModel
+    {
+    }
+}
