@@ -36,6 +36,19 @@ namespace Xamarin.Forms
         protected override void DisableTimer() { }
     }
 
+    /// <summary>The app's private storage: a folder in the personal folder.</summary>
+    class PhoneStorage : IIsolatedStorageFile
+    {
+        static string Full(string path) => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".isolated", path);
+
+        public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
+        public Task<bool> GetDirectoryExistsAsync(string path) => Task.FromResult(Directory.Exists(Full(path)));
+        public Task<bool> GetFileExistsAsync(string path) => Task.FromResult(File.Exists(Full(path)));
+        public Task<DateTimeOffset> GetLastWriteTimeAsync(string path) => Task.FromResult(new DateTimeOffset(File.GetLastWriteTime(Full(path))));
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access) => OpenFileAsync(path, mode, access, FileShare.Read);
+        public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share) => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
+    }
+
     class PhonePlatformServices : IPlatformServices
     {
         public bool IsInvokeRequired => false;
@@ -63,7 +76,7 @@ namespace Xamarin.Forms
                 return await client.GetStreamAsync(uri);
         }
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => throw new NotSupportedException();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new PhoneStorage();
         public void OpenUriAction(Uri uri) => global::Android.Phone.Hand("opened " + uri.OriginalString);
         public void QuitApplication() { }
         public void StartTimer(TimeSpan interval, Func<bool> callback) { }

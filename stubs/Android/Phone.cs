@@ -158,7 +158,11 @@ namespace Android
         {
             var entry = Elements(CurrentPage()).OfType<Entry>().FirstOrDefault(e => e.Placeholder == field)
                 ?? throw new InvalidOperationException("No field: " + field);
-            Do(() => entry.Text = text);
+            Do(() =>
+            {
+                entry.Text = "";
+                foreach (char key in text) entry.Text += key; // one key at a time, as a keyboard does
+            });
         }
 
         public static void Pick(string title, string item)
