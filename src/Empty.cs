@@ -9,7 +9,7 @@ namespace PrivoMex
     {
         /// <summary>
         /// Inserts a space before the last three characters, and a second one three digits further
-        /// left once the result exceeds six characters, e.g. "1234567" becomes "1 234 567".
+        /// left once the input has more than six digits, e.g. "1234567" becomes "1 234 567".
         /// </summary>
         public static string Spaces(string input)
         {
@@ -22,7 +22,7 @@ namespace PrivoMex
                 // throws.
                 d = input.Length - 3;
                 input = input.Insert(d, " ");
-                if (input.Length > 6)
+                if (input.Length > 7)
                 {
                     // Counting from the end past "ddd ddd" lands seven characters back, so no
                     // recount of digits is needed.

@@ -62,14 +62,14 @@ namespace PrivoMex.Phone
         static void Split(string rest, Action<string, string> action)
         {
             var words = rest.Split(' ');
-            for (int i = 1; i < words.Length; i++)
+            for (int i = 1; i <= words.Length; i++)
             {
                 try
                 {
                     action(string.Join(" ", words.Take(i)), string.Join(" ", words.Skip(i)));
                     return;
                 }
-                catch (InvalidOperationException) when (i < words.Length - 1)
+                catch (InvalidOperationException) when (i < words.Length)
                 {
                 }
             }
