@@ -5,7 +5,7 @@ namespace PrivoMex.Tests
 {
     public class AccountTests : PhoneTest
     {
-        static void RequestPassword(string contract, string code, string phone)
+        internal static void RequestPassword(string contract, string code, string phone)
         {
             Tap("Особистий кабінет");
             Phone.Type("Номер договору", contract);
@@ -14,7 +14,7 @@ namespace PrivoMex.Tests
             Tap("Отримати пароль");
         }
 
-        static void LogIn(string password)
+        internal static void LogIn(string password)
         {
             Phone.Type("Пароль з СМС", password);
             Tap("Увійти");
