@@ -1,5 +1,6 @@
 // Replacement of Xamarin.Forms.Maps (not served here): the map's region and pins with real
 // arithmetic; no tiles, drawing them is the renderer's.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -20,7 +21,7 @@ namespace Xamarin.Forms.Maps
         public Position(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
         public double Latitude { get; }
         public double Longitude { get; }
-        public override string ToString() => $"{Latitude:0.000000}, {Longitude:0.000000}";
+        public override string ToString() => FormattableString.Invariant($"{Latitude:0.000000}, {Longitude:0.000000}");
     }
 
     public struct Distance
