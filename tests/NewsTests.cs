@@ -25,7 +25,9 @@ namespace PrivoMex.Tests
         [Fact]
         public void TheIssuedPushTokenIsRegisteredWithTheServer()
         {
+#pragma warning disable xUnit1031 // the phone's push client answers at once
             string token = CrossFirebasePushNotification.Current.GetTokenAsync().Result;
+#pragma warning restore xUnit1031
             Assert.NotNull(token);
             var clock = Stopwatch.StartNew();
             while (!Registered(token) && clock.ElapsedMilliseconds < 10000) Thread.Sleep(50);
