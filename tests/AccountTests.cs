@@ -5,7 +5,7 @@ namespace PrivoMex.Tests
 {
     public class AccountTests : PhoneTest
     {
-        internal static void RequestPassword(string contract, string code, string phone)
+        static void RequestPassword(string contract, string code, string phone)
         {
             Tap("Особистий кабінет");
             Phone.Type("Номер договору", contract);
@@ -14,10 +14,17 @@ namespace PrivoMex.Tests
             Tap("Отримати пароль");
         }
 
-        internal static void LogIn(string password)
+        static void LogIn(string password)
         {
             Phone.Type("Пароль з СМС", password);
             Tap("Увійти");
+        }
+
+        /// <summary>Requests the password and logs in with the one the server sent.</summary>
+        internal static void SignIn(string contract, string code, string phone)
+        {
+            RequestPassword(contract, code, phone);
+            LogIn(Server.Passwords[contract]);
         }
 
         [Fact]
@@ -51,8 +58,7 @@ namespace PrivoMex.Tests
         [Fact]
         public void AParticipantWithTwoContractsChoosesOne()
         {
-            RequestPassword("654321", "050", "9876543");
-            LogIn(Server.Passwords["654321"]);
+            SignIn("654321", "050", "9876543");
             Assert.Contains("- 654321 | Діючий", Screen);
             Assert.Contains("- 654322 | Діючий", Screen);
 
@@ -74,8 +80,7 @@ namespace PrivoMex.Tests
         [Fact]
         public void TheNextLoginScreenIsFilledFromTheSavedSettings()
         {
-            RequestPassword("123456", "067", "1234567");
-            LogIn(Server.Passwords["123456"]);
+            SignIn("123456", "067", "1234567");
 
             Phone.Launch(typeof(Droid.MainActivity).Assembly);
             Tap("Особистий кабінет");

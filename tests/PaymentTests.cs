@@ -35,8 +35,7 @@ namespace PrivoMex.Tests
         [Fact]
         public void FromAContractThePaymentComesFilledWithItsFirstUnpaidSum()
         {
-            AccountTests.RequestPassword("654321", "050", "9876543");
-            AccountTests.LogIn(Server.Passwords["654321"]);
+            AccountTests.SignIn("654321", "050", "9876543");
             Tap("654321", "Сплатити онлайн");
             Assert.Contains("<Номер договору: 654321>", Screen);
             Assert.Contains("<Сума: 3000>", Screen);

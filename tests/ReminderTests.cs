@@ -9,8 +9,7 @@ namespace PrivoMex.Tests
     {
         static void OpenSchedule(string participant, string code, string phone, string contract = null)
         {
-            AccountTests.RequestPassword(participant, code, phone);
-            AccountTests.LogIn(Server.Passwords[participant]);
+            AccountTests.SignIn(participant, code, phone);
             if (contract != null) Tap(contract);
             Tap("Графік платежів");
         }

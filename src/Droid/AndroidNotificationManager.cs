@@ -32,9 +32,6 @@ namespace PrivoMex.Droid
 
         public void SendNotification(string title, string message, DateTime? notifyTime = null)
         {
-            if (!channelInitialized)
-                Initialize();
-
             if (notifyTime == null)
             {
                 Show(title, message);

@@ -68,7 +68,6 @@ namespace Android.Graphics
 {
     public struct Color
     {
-        public int A, R, G, B;
         public static Color Transparent => new Color();
     }
 }
@@ -84,7 +83,7 @@ namespace Android.Graphics.Drawables
 namespace Android.Content
 {
     [Flags]
-    public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, SingleTop = 0x20000000 }
+    public enum ActivityFlags { SingleTop = 0x20000000 }
 
     public class Context
     {
@@ -93,7 +92,6 @@ namespace Android.Content
 
         public Android.Content.Res.AssetManager Assets { get; } = new Android.Content.Res.AssetManager();
         public Android.Content.Res.Resources Resources { get; } = new Android.Content.Res.Resources();
-        public Context ApplicationContext => Android.App.Application.Context;
 
         public object GetSystemService(string name) =>
             name == NotificationService ? (object)Phone.NotificationManager : Phone.AlarmManager;
@@ -106,7 +104,6 @@ namespace Android.Content
         public Intent(Context context, Type type) { Component = type; }
 
         public Type Component { get; }
-        public ActivityFlags Flags { get; private set; }
         public Android.OS.Bundle Extras { get; private set; }
 
         public Intent PutExtra(string name, string value)
@@ -118,12 +115,6 @@ namespace Android.Content
 
         public string GetStringExtra(string name) =>
             Extras != null && Extras.Values.TryGetValue(name, out var value) ? value : null;
-
-        public Intent AddFlags(ActivityFlags flags)
-        {
-            Flags |= flags;
-            return this;
-        }
     }
 
     public abstract class BroadcastReceiver : Context
@@ -192,18 +183,17 @@ namespace Android.App
         internal void NewIntent(Intent intent) { Intent = intent; OnNewIntent(intent); }
     }
 
-    public enum NotificationImportance { Default = 3, High = 4 }
+    public enum NotificationImportance { Default = 3 }
 
     public class NotificationChannel
     {
         public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; }
         public string Id { get; }
         public string Name { get; }
-        public string Description { get; set; }
     }
 
     [Flags]
-    public enum PendingIntentFlags { UpdateCurrent = 134217728, CancelCurrent = 268435456, Immutable = 67108864 }
+    public enum PendingIntentFlags { UpdateCurrent = 134217728, CancelCurrent = 268435456 }
 
     /// <summary>An intent handed to the system to send later: to an activity or to a receiver.</summary>
     public class PendingIntent

@@ -24,9 +24,8 @@ namespace Android
         public static DateTime Now { get; private set; }
         public static NotificationManager NotificationManager { get; private set; }
         public static AlarmManager AlarmManager { get; private set; }
-        public static List<Activity> Activities { get; } = new List<Activity>();
 
-        static Assembly app;
+        static readonly List<Activity> activities = new List<Activity>();
         static readonly List<string> handed = new List<string>();
         static readonly List<string> dialogs = new List<string>();
         static readonly HashSet<string> denied = new HashSet<string>();
@@ -56,33 +55,29 @@ namespace Android
             }
         }
 
-        /// <summary>Lets the app finish what its last event started.</summary>
-        public static void Settle() => mainThread.Settle();
-
         /// <summary>Starts the app: its [Application] class, then the MainLauncher activity.</summary>
         public static void Launch(Assembly appAssembly)
         {
-            app = appAssembly;
             AssetsFolder = Path.Combine(Path.GetDirectoryName(appAssembly.Location), "Assets");
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("uk-UA");
             Now = DateTime.Now;
             NotificationManager = new NotificationManager();
             AlarmManager = new AlarmManager();
-            Activities.Clear(); handed.Clear(); dialogs.Clear(); denied.Clear(); notificationTaps.Clear();
+            activities.Clear(); handed.Clear(); dialogs.Clear(); denied.Clear(); notificationTaps.Clear();
             confirm = null;
             SynchronizationContext.SetSynchronizationContext(mainThread);
 
-            var application = app.GetTypes().First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
+            var application = appAssembly.GetTypes().First(t => t.GetCustomAttribute<ApplicationAttribute>() != null);
             var instance = (Android.App.Application)Activator.CreateInstance(application, IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
             Android.App.Application.Context = instance;
             instance.OnCreate();
-            StartActivity(new Intent(instance, app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
-            Settle();
+            StartActivity(new Intent(instance, appAssembly.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)));
+            mainThread.Settle();
         }
 
         public static void StartActivity(Intent intent)
         {
-            var running = Activities.FirstOrDefault(a => a.GetType() == intent.Component && !a.IsFinishing);
+            var running = activities.FirstOrDefault(a => a.GetType() == intent.Component && !a.IsFinishing);
             if (running != null && intent.Component.GetCustomAttribute<ActivityAttribute>()?.LaunchMode == Android.Content.PM.LaunchMode.SingleInstance)
             {
                 running.NewIntent(intent);
@@ -90,7 +85,7 @@ namespace Android
             }
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             activity.Intent = intent;
-            Activities.Add(activity);
+            activities.Add(activity);
             activity.Create();
         }
 
@@ -132,7 +127,7 @@ namespace Android
             SynchronizationContext.SetSynchronizationContext(mainThread);
             handed.Clear();
             action();
-            Settle();
+            mainThread.Settle();
         }
 
         public static void Tap(string text) => Do(() => TapOn(text));
@@ -193,7 +188,7 @@ namespace Android
             NotificationManager.Shown.RemoveAt(n - 1);
             Do(() =>
             {
-                if (notificationTaps.TryGetValue(notification, out var tap)) tap();
+                if (notificationTaps.TryGetValue(notification, out var tap)) tap?.Invoke();
                 else notification.ContentIntent?.Send();
             });
         }

@@ -62,16 +62,11 @@ namespace Xamarin.Essentials
         static readonly byte[] BlankPng = Convert.FromBase64String(
             "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==");
 
-        public int Width => 1;
-        public int Height => 1;
-
         public Task<Stream> OpenReadAsync(ScreenshotFormat format = ScreenshotFormat.Png) => Task.FromResult<Stream>(new MemoryStream(BlankPng));
     }
 
     public static class Screenshot
     {
-        public static bool IsCaptureSupported => true;
-
         public static Task<ScreenshotResult> CaptureAsync() => Task.FromResult(new ScreenshotResult());
     }
 

@@ -8,9 +8,7 @@ namespace Xamarin
 {
     public static class FormsMaps
     {
-        public static bool IsInitialized { get; private set; }
-
-        public static void Init(Android.App.Activity activity, Android.OS.Bundle bundle) => IsInitialized = true;
+        public static void Init(Android.App.Activity activity, Android.OS.Bundle bundle) { }
     }
 }
 
@@ -36,24 +34,18 @@ namespace Xamarin.Forms.Maps
     {
         const double KilometersPerDegree = 111.32;
 
-        public MapSpan(Position center, double latitudeDegrees, double longitudeDegrees)
+        public MapSpan(Position center, double latitudeDegrees)
         {
             Center = center;
             LatitudeDegrees = latitudeDegrees;
-            LongitudeDegrees = longitudeDegrees;
         }
 
         public Position Center { get; }
         public double LatitudeDegrees { get; }
-        public double LongitudeDegrees { get; }
         public Distance Radius => new Distance(LatitudeDegrees / 2 * KilometersPerDegree * 1000);
 
-        public static MapSpan FromCenterAndRadius(Position center, Distance radius)
-        {
-            var latitudeDegrees = 2 * radius.Kilometers / KilometersPerDegree;
-            var longitudeDegrees = latitudeDegrees / System.Math.Cos(center.Latitude * System.Math.PI / 180);
-            return new MapSpan(center, latitudeDegrees, longitudeDegrees);
-        }
+        public static MapSpan FromCenterAndRadius(Position center, Distance radius) =>
+            new MapSpan(center, 2 * radius.Kilometers / KilometersPerDegree);
     }
 
     public enum PinType { Generic, Place, SavedPin, SearchResult }
