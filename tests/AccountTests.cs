@@ -75,6 +75,13 @@ namespace PrivoMex.Tests
         {
             RequestPassword(contract, code, phone);
             Assert.Contains("alert Помилка: Помилка при запиту паролю", Screen);
+
+            lock (Server.Passwords) Server.Passwords.Remove("123456");
+            Phone.Type("Номер договору", "123456");
+            Phone.Pick("Код оператора", "067");
+            Phone.Type("Номер телефону", "1234567");
+            Tap("Отримати пароль");
+            Assert.True(Server.Passwords.ContainsKey("123456"));
         }
 
         [Fact]

@@ -39,6 +39,13 @@ namespace PrivoMex.Tests
             Tap("654321", "Сплатити онлайн");
             Assert.Contains("<Номер договору: 654321>", Screen);
             Assert.Contains("<Сума: 3000>", Screen);
+
+            Phone.Back();
+            Phone.Back();
+            Tap("654322", "Сплатити онлайн");
+            Assert.Equal("Онлайн оплата", Title);
+            Assert.Contains("<Номер договору: 654322>", Screen);
+            Assert.Contains("<Сума: >", Screen);
         }
     }
 }

@@ -138,8 +138,8 @@ namespace PrivoMex.ViewModel.UserAccount
                             // the alert.
                             bool result = service.GetPassword(ContractNumber, GetClearPhoneNumber());
                             UserDialogs.Instance.HideLoading();
-                            // Scheduled only after a successful call; if GetPassword throws,
-                            // CanRequestOTP stays false and no further request can be sent.
+                            // Scheduled only after a successful call; a failed call re-enables
+                            // the request at once (see catch).
                             Task.Delay(30 * 1000).ContinueWith(r => { CanRequestOTP = true; RaisePropertyChanged("CanRequestOTP");});
 
                         }
@@ -148,6 +148,9 @@ namespace PrivoMex.ViewModel.UserAccount
                     }
                     catch (Exception ex)
                     {
+                        UserDialogs.Instance.HideLoading();
+                        CanRequestOTP = true;
+                        RaisePropertyChanged("CanRequestOTP");
                         UserDialogs.Instance.Alert($"Помилка при запиту паролю", "Помилка");
                     }
                 };

@@ -91,10 +91,10 @@ namespace PrivoMex.ViewModel.UserAccount
         public MvvmCommand PayOnlinePageCommand => new MvvmCommand(delegate (object executedParam)
         {
             // Pays the first schedule row whose Oplacheno is null or whitespace. For rows where
-            // only row 3 has Oplacheno blank, row 3's SummaPlatega is paid. First() throws when
-            // GrafikPlategey has no such row, and Where throws when the list is null.
+            // only row 3 has Oplacheno blank, row 3's SummaPlatega is paid. With no such row the
+            // page opens with no sum, and Where throws when the list is null.
             App.Navigation.PushAsync(new PayOnlinePage(App.DannieContrakta.NomerPotochnogoContrakta, 
-                (ContractData.GrafikPlategey.Where(a => string.IsNullOrWhiteSpace(a.Oplacheno))).First().SummaPlatega));
+                (ContractData.GrafikPlategey.Where(a => string.IsNullOrWhiteSpace(a.Oplacheno))).FirstOrDefault()?.SummaPlatega));
         }, 
         delegate (object canExecutedParam)
         {
