@@ -18,10 +18,10 @@ namespace PrivoMex
             // spaced text.
             if ((!String.IsNullOrEmpty(input)) && (input != "Не доступно"))
             {
-                // Input shorter than three characters makes this offset negative and Insert
-                // throws.
+                // Input of three characters or fewer gets no space.
                 d = input.Length - 3;
-                input = input.Insert(d, " ");
+                if (d > 0)
+                    input = input.Insert(d, " ");
                 if (input.Length > 7)
                 {
                     // Counting from the end past "ddd ddd" lands seven characters back, so no

@@ -264,7 +264,7 @@ namespace PrivoMex
             }, 1, 5);
             table.Children.Add(new Label
             {
-                Text = "2 579 489",
+                Text = "1 934 617",
                 BackgroundColor = Color.FromRgb(238, 96, 4),
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
@@ -275,7 +275,7 @@ namespace PrivoMex
             }, 2, 5);
             table.Children.Add(new Label
             {
-                Text = "74 155",
+                Text = "55 616",
                 BackgroundColor = Color.FromRgb(238, 96, 4),
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
@@ -309,7 +309,7 @@ namespace PrivoMex
             }, 1, 6);
             table.Children.Add(new Label
             {
-                Text = "5 158 978",
+                Text = "2 579 489",
                 BackgroundColor = Color.FromRgb(238, 96, 4),
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
@@ -320,7 +320,7 @@ namespace PrivoMex
             }, 2, 6);
             table.Children.Add(new Label
             {
-                Text = "148 311",
+                Text = "74 155",
                 BackgroundColor = Color.FromRgb(238, 96, 4),
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,

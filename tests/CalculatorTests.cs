@@ -42,6 +42,15 @@ namespace PrivoMex.Tests
             Assert.Equal("Калькулятор", Title);
         }
 
+        [Fact]
+        public void TheMajorTablePayoutsGrowWithThePremium()
+        {
+            Tap("Калькулятор", "Мажор");
+            string table = Screen.Replace("\r", "");
+            Assert.Contains("15 000\n300 000\n1 934 617\n55 616\n", table);
+            Assert.Contains("20 000\n400 000\n2 579 489\n74 155\n", table);
+        }
+
         static void Inputs(int age, int period, int amount)
         {
             App.age = age;
@@ -90,6 +99,7 @@ namespace PrivoMex.Tests
         }
 
         [Theory]
+        [InlineData("50", "50")]
         [InlineData("81000", "81 000")]
         [InlineData("263769", "263 769")]
         [InlineData("1234567", "1 234 567")]

@@ -13,13 +13,18 @@ namespace PrivoMex.Tests
         public void NewsAreListedAndAnArticleOpens()
         {
             Tap("Новини");
-            Assert.Contains("- Нова програма накопичувального страхування | 02.10.2026", Screen);
-            Assert.Contains("- Оновлення мобільного застосунку | 04.12.2026", Screen);
+            Assert.Contains("- Нова програма накопичувального страхування | 01.10.2026", Screen);
+            Assert.Contains("- Оновлення мобільного застосунку | 03.12.2026", Screen);
 
             Tap("Графік роботи у святкові дні");
             Assert.Contains("Графік роботи у святкові дні\n02.11.2026", Screen.Replace("\r", ""));
             Assert.Contains("офіс працює з 10:00 до 15:00", Screen);
             Assert.Contains("(image " + Server.Address + "/wp-content/uploads/placeholder.png)", Screen);
+
+            Phone.Back();
+            Tap("Нова програма накопичувального страхування");
+            Assert.Contains("Компанія пропонує нову програму", Screen);
+            Assert.DoesNotContain("(image", Screen);
         }
 
         [Fact]

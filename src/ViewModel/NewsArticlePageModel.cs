@@ -37,24 +37,25 @@ namespace PrivoMex.ViewModel
                 UserDialogs.Instance.ShowLoading("Завантаження");
                 var client = new WordPressPCL.WordPressClient(App.NewsUrl, "wp/v2/");
                 var post = await client.Posts.GetByID(id, false, false);                
-                // The featured image is fetched before any field is set, so a post whose media
-                // lookup fails shows nothing at all.
-                var image = await client.Media.GetByID(post.FeaturedMedia, false, false);
-                    IllustrationSource = ImageSource.FromUri(new Uri(image.SourceUrl));
                     PublicationDate = post.Date;
                     Title = post.Title.Rendered;
                     BodyText = post.Content.Rendered;
-                    // DataLoaded stays false on any failure, since the empty catch swallows the
-                    // error.
+                    // DataLoaded stays false when the post fails to load, since the empty catch
+                    // swallows the error.
                     DataLoaded = true;
                     
                     // Properties are plain auto-properties, so the view only sees the new values
                     // through these explicit notifications.
-                    RaisePropertyChanged("IllustrationSource");
                     RaisePropertyChanged("PublicationDate");
                     RaisePropertyChanged("Title");
                     RaisePropertyChanged("BodyText");                
                     RaisePropertyChanged("DataLoaded");
+
+                // The featured image is fetched last, so a post without one, or whose media lookup
+                // fails, still shows its text.
+                var image = await client.Media.GetByID(post.FeaturedMedia, false, false);
+                    IllustrationSource = ImageSource.FromUri(new Uri(image.SourceUrl));
+                    RaisePropertyChanged("IllustrationSource");
             }
             catch (Exception)
             {

@@ -47,7 +47,7 @@ namespace PrivoMex.ViewModel
                         NewsCollection.Add(new NewsFeedItemModel
                         {
                             Title = item.Title.Rendered,
-                            PublicationDate = item.Modified,
+                            PublicationDate = item.Date,
                             Link = item.Link,
                             ID = item.Id,
                         });

@@ -1,3 +1,4 @@
+using Acr.UserDialogs;
 using System;
 using System.Collections.Generic;
 using PrivoMex.Model;
@@ -34,8 +35,10 @@ namespace PrivoMex.View.UserAccount
             }
             catch (Exception Ex)
             {
-                // Fetch or cast failures are only logged; the page stays where it is.
+                // Fetch or cast failures are logged and shown in an alert; the page stays where it
+                // is.
                 Console.WriteLine(Ex.Message);
+                UserDialogs.Instance.Alert($"Помилка при завантаженні договору", "Помилка");
             }
         }
     }

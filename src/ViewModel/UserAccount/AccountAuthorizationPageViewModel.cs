@@ -73,9 +73,8 @@ namespace PrivoMex.ViewModel.UserAccount
         /// </summary>
         private string GetClearPhoneNumber()
         {
-            // Reads the backing field, not the property, so it throws NullReferenceException until
-            // a code has been chosen.
-            if (selectedPhoneCode.Length == 3)
+            // Reads the property, so the code shown before any is picked counts too.
+            if (SelectedPhoneCode.Length == 3)
             {
                 string result;
                 // Example: code "067" and "123-45-67" give "0671234567".

@@ -61,10 +61,12 @@ namespace PrivoMex.ViewModel.UserAccount
                                 OnAction = async (res) => {
                                     if (res)
                                     {
-                                        // Authorization denied still records "yes" below, so later
-                                        // use schedules without asking again.
+                                        // Authorization denied records nothing, so the next use
+                                        // asks again.
                                         if (await notificationManager.RequestAuthorization())
                                             this.SheduleLocalNotification();
+                                        else
+                                            return;
                                     }
 
                                     // Add throws if the key already exists; the check above
