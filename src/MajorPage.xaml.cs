@@ -108,7 +108,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "3 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -119,7 +119,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "60 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -130,7 +130,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "386 923",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -141,7 +141,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "11 123",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -153,7 +153,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "5 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -164,7 +164,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "100 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -175,7 +175,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "644 872",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -186,7 +186,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "18 538",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -198,7 +198,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "10 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -209,7 +209,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "200 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -220,7 +220,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "1 289 744",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -231,7 +231,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "37 078",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -243,7 +243,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "15 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -254,7 +254,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "300 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -265,7 +265,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "1 934 617",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -276,7 +276,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "55 616",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -288,7 +288,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "20 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -299,7 +299,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "400 000",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -310,7 +310,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "2 579 489",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,
@@ -321,7 +321,7 @@ namespace PrivoMex
             table.Children.Add(new Label
             {
                 Text = "74 155",
-                BackgroundColor = Color.FromRgb(238, 96, 4),
+                BackgroundColor = App.AppColor,
                 FontSize = fontSize,
                 XAlign = TextAlignment.Center,
                 YAlign = TextAlignment.Center,

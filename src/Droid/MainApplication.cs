@@ -33,7 +33,7 @@ namespace PrivoMex.Droid
             global::Xamarin.Essentials.Platform.Init(this);
 
             // set default notification channel id (for Android Oreo and above)
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 FirebasePushNotificationManager.DefaultNotificationChannelId = "FirebasePushNotificationChannel";
                 FirebasePushNotificationManager.DefaultNotificationChannelName = "General";

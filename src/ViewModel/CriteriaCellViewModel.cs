@@ -11,7 +11,7 @@ namespace PrivoMex.ViewModel
         /// <summary>
         /// Dark grey default so a cell has a colour before one is assigned.
         /// </summary>
-        private Color cellColor = Color.FromRgb(80, 80, 80);
+        private Color cellColor = App.CellColor;
 
         private string text;
 

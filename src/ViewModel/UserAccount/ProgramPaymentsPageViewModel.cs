@@ -1,5 +1,6 @@
 using Acr.UserDialogs;
 using PrivoMex.Cells;
+using PrivoMex.Constants;
 using PrivoMex.Model;
 using PrivoMex.Model.Abstractions;
 using PrivoMex.View.UserAccount;
@@ -44,10 +45,10 @@ namespace PrivoMex.ViewModel.UserAccount
                     {                        
                         // The stored choice is keyed per current contract, so each contract is
                         // asked once.
-                        if (Application.Current.Properties.ContainsKey("ShowPaymentNotification" + App.DannieContrakta.NomerPotochnogoContrakta))
+                        if (Application.Current.Properties.ContainsKey(AppConstants.ShowPaymentNotification + App.DannieContrakta.NomerPotochnogoContrakta))
                         {
                             // A stored "yes" schedules again on every use; a "no" stays silent.
-                            if ((bool)Application.Current.Properties["ShowPaymentNotification" + App.DannieContrakta.NomerPotochnogoContrakta])
+                            if ((bool)Application.Current.Properties[AppConstants.ShowPaymentNotification + App.DannieContrakta.NomerPotochnogoContrakta])
                                 this.SheduleLocalNotification();
                         }
                         else
@@ -71,7 +72,7 @@ namespace PrivoMex.ViewModel.UserAccount
 
                                     // Add throws if the key already exists; the check above
                                     // ensures it does not when this runs.
-                                    Application.Current.Properties.Add("ShowPaymentNotification" + App.DannieContrakta.NomerPotochnogoContrakta, res);
+                                    Application.Current.Properties.Add(AppConstants.ShowPaymentNotification + App.DannieContrakta.NomerPotochnogoContrakta, res);
                                 },
                             };
 
@@ -107,7 +108,7 @@ namespace PrivoMex.ViewModel.UserAccount
                 string title = "Нагадування про платіж";
                 string message = $"Шановний(а) {ContractData.KontaktnieDannie.Strahovatel.FIO}! Нагадуємо про необхідність сплати страхової премії за договором {App.DannieContrakta.NomerPotochnogoContrakta} у розмірі {paymentSum} гривень до {paymentDate}! Довідка за телефоном: 0800000000";
                 
-                if (Device.RuntimePlatform == "iOS")
+                if (Device.RuntimePlatform == Device.iOS)
                 {
                     // DateTime.Now.Millisecond gives an ID from 0 to 999, so two reminders can
                     // collide and one replace the other.
