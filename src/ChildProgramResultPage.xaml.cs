@@ -14,19 +14,12 @@ namespace PrivoMex
         /// </summary>
         public string querytext(string q_table)
         {
-            string querytext = string.Format("SELECT \"{0}\" FROM {1} WHERE Age = \"{2}\" AND Period = \"{3}\"", App.amount_gender, q_table, App.age, App.period);
-
-            return querytext;
+            return string.Format("SELECT \"{0}\" FROM {1} WHERE Age = \"{2}\" AND Period = \"{3}\"", App.amount_gender, q_table, App.age, App.period);
         }
         public string no_comma (string inp)
         {
-            string outp = "";
-
-            outp = inp;
-
-            return outp;
+            return inp;
         }
-        string tempString = "";
         public ChildProgramResultPage()
         {
             var db = new SQLite.SQLiteCommand(App.Database.DBClass_conn());

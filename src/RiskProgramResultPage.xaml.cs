@@ -44,7 +44,7 @@ namespace PrivoMex
                 App.Critic = Convert.ToInt32(YourContract);
 
                 // Only sums from 1 to 150000 are shown. Zero or larger sums show as not available.
-                if (App.Critic > 0 && App.Critic <= 150000) model.CryticSum = PrivoMex.Empty.Spaces(YourContract); else model.CryticSum = ("Не доступно");
+                if (App.Critic > 0 && App.Critic <= 150000) model.CryticSum = PrivoMex.Empty.Spaces(YourContract); else model.CryticSum = "Не доступно";
 
 
             }

@@ -85,7 +85,7 @@ namespace PrivoMex.Droid
 
             // Called for its side effect of copying the database; the returned path is not used
             // here.
-            var path = GetLocalFilePath("PrivoMexDB.db3");
+            GetLocalFilePath("PrivoMexDB.db3");
 
             Acr.UserDialogs.UserDialogs.Init(this);
 

@@ -13,9 +13,8 @@ namespace PrivoMex.View
         /// </summary>
         public string querytext(string q_table)
         {
-            string query_Str = string.Format(@"SELECT ""{0}"" FROM {1} WHERE Age = ? AND Period = ?", 
+            return string.Format(@"SELECT ""{0}"" FROM {1} WHERE Age = ? AND Period = ?", 
                 App.amount_gender, q_table);
-            return query_Str;
         }
         public DepositProgramResultPage ()
 		{

@@ -38,7 +38,7 @@ namespace PrivoMex.View.UserAccount
                 // Fetch or cast failures are logged and shown in an alert; the page stays where it
                 // is.
                 Console.WriteLine(Ex.Message);
-                UserDialogs.Instance.Alert($"Помилка при завантаженні договору", "Помилка");
+                UserDialogs.Instance.Alert("Помилка при завантаженні договору", "Помилка");
             }
         }
     }

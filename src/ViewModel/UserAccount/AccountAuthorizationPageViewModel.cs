@@ -76,10 +76,8 @@ namespace PrivoMex.ViewModel.UserAccount
             // Reads the property, so the code shown before any is picked counts too.
             if (SelectedPhoneCode.Length == 3)
             {
-                string result;
                 // Example: code "067" and "123-45-67" give "0671234567".
-                result = SelectedPhoneCode + Regex.Replace(PhoneNumber, "-", "");
-                return result;
+                return SelectedPhoneCode + Regex.Replace(PhoneNumber, "-", "");
             }
             else
             {
@@ -150,7 +148,7 @@ namespace PrivoMex.ViewModel.UserAccount
                         UserDialogs.Instance.HideLoading();
                         CanRequestOTP = true;
                         RaisePropertyChanged("CanRequestOTP");
-                        UserDialogs.Instance.Alert($"Помилка при запиту паролю", "Помилка");
+                        UserDialogs.Instance.Alert("Помилка при запиту паролю", "Помилка");
                     }
                 };
 
@@ -170,7 +168,7 @@ namespace PrivoMex.ViewModel.UserAccount
                     {
                         if (string.IsNullOrWhiteSpace(OTPassword))
                         {
-                            UserDialogs.Instance.Alert($"Будь ласка, введіть пароль з СМС", "Помилка");
+                            UserDialogs.Instance.Alert("Будь ласка, введіть пароль з СМС", "Помилка");
                             return;
                         }
 
@@ -209,7 +207,7 @@ namespace PrivoMex.ViewModel.UserAccount
                     }
                     catch (Exception ex)
                     {
-                        UserDialogs.Instance.Alert($"Помилка при авторизації. Будь ласка, перевірте логін та пароль.", "Помилка");
+                        UserDialogs.Instance.Alert("Помилка при авторизації. Будь ласка, перевірте логін та пароль.", "Помилка");
                     }
                     finally
                     {

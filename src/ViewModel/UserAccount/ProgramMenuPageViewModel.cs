@@ -94,7 +94,7 @@ namespace PrivoMex.ViewModel.UserAccount
             // only row 3 has Oplacheno blank, row 3's SummaPlatega is paid. With no such row the
             // page opens with no sum, and Where throws when the list is null.
             App.Navigation.PushAsync(new PayOnlinePage(App.DannieContrakta.NomerPotochnogoContrakta, 
-                (ContractData.GrafikPlategey.Where(a => string.IsNullOrWhiteSpace(a.Oplacheno))).FirstOrDefault()?.SummaPlatega));
+                ContractData.GrafikPlategey.Where(a => string.IsNullOrWhiteSpace(a.Oplacheno)).FirstOrDefault()?.SummaPlatega));
         }, 
         delegate (object canExecutedParam)
         {
