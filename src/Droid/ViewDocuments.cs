@@ -11,15 +11,15 @@ namespace PrivoMex.Droid
         /// </summary>
         public ViewDocuments(string filename)
         {
-            string externalStoragePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            string localDB = System.IO.Path.Combine(externalStoragePath, filename);
+            string personalPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            string filePath = System.IO.Path.Combine(personalPath, filename);
             // Top padding is twenty only on iOS, keeping content below the status bar.
             this.Padding = new Thickness(10, Device.OnPlatform(20, 0, 0), 10, 5);
 
             WebView webView = new WebView
             {
                 
-                Source = localDB,
+                Source = filePath,
                 VerticalOptions = LayoutOptions.FillAndExpand,
                
                 MinimumWidthRequest = 400,

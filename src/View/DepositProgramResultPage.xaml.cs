@@ -18,39 +18,39 @@ namespace PrivoMex.View
         }
         public DepositProgramResultPage ()
 		{
-            SQLiteCommand comand = new SQLiteCommand(App.Database.DBClass_conn());
+            SQLiteCommand command = new SQLiteCommand(App.Database.DBClass_conn());
             // Bound once and reused for every query below; the binding order must match Age, then
             // Period.
-            comand.Bind(Convert.ToString(App.age));
-            comand.Bind(Convert.ToString(App.period));
-            string pol;
-            double kof = NumbersClass.Coefitient();
+            command.Bind(Convert.ToString(App.age));
+            command.Bind(App.period);
+            string sum;
+            double coeff = NumbersClass.Coefitient();
             // Age plus term, e.g. age 40 with a 20-year term gives 60.
-            int tick = Convert.ToInt32(App.period) + Convert.ToInt32(App.age);
+            int ageAtEnd = Convert.ToInt32(App.period) + App.age;
             InitializeComponent ();
 
             DepositProgramResultPageViewModel model = new DepositProgramResultPageViewModel();
 
             // Symphony needs an adult and an age plus term of at most 75.
-            if (App.age >= 18 && tick <= 75 )
+            if (App.age >= 18 && ageAtEnd <= 75 )
             {
-                comand.CommandText = querytext( "Symphony");
-                pol = comand.ExecuteScalar<string>();
+                command.CommandText = querytext( "Symphony");
+                sum = command.ExecuteScalar<string>();
             }
             else
             {
-                pol = "Не доступно";
+                sum = "Не доступно";
             }
             // The "Не доступно" text doubles as the not-offered marker for these branches.
-            if (pol != "Не доступно")
+            if (sum != "Не доступно")
             {
                 // Income is the table value times the coefficient, rounded: 1000 × 1.25 gives
                 // 1250.
-                App.Symphony_dz = Math.Round(Convert.ToDouble(pol) * kof);
-                model.SymphonyIncome = Empty.Spaces(Math.Round(Convert.ToInt32(pol) * kof).ToString());
+                App.Symphony_dz = Math.Round(Convert.ToDouble(sum) * coeff);
+                model.SymphonyIncome = Empty.Spaces(Math.Round(Convert.ToInt32(sum) * coeff).ToString());
 
-                App.Symphony = Convert.ToInt32(pol);
-                model.SymphonySum = Empty.Spaces(pol);
+                App.Symphony = Convert.ToInt32(sum);
+                model.SymphonySum = Empty.Spaces(sum);
             }
             else
             {
@@ -60,14 +60,14 @@ namespace PrivoMex.View
             
             
             // Maestro and Virtuos have no minimum age, only the 75 limit.
-            if (tick <= 75)
+            if (ageAtEnd <= 75)
             {
-                comand.CommandText = querytext("Maestro");
-                pol = comand.ExecuteScalar<string>();
+                command.CommandText = querytext("Maestro");
+                sum = command.ExecuteScalar<string>();
 
                 // Convert turns a null result into 0.
-                App.Maestro = Convert.ToInt32(pol);
-                App.Maestro_dz = Math.Round(Convert.ToDouble(pol) * kof);
+                App.Maestro = Convert.ToInt32(sum);
+                App.Maestro_dz = Math.Round(Convert.ToDouble(sum) * coeff);
                 model.MaestroSum = Empty.Spaces(App.Maestro.ToString());
                 model.MaestroIncome = Empty.Spaces(App.Maestro_dz.ToString());
             }
@@ -77,13 +77,13 @@ namespace PrivoMex.View
                 model.MaestroIncome = "Не доступно";
             }
 
-            if (tick <= 75)
+            if (ageAtEnd <= 75)
             {
-                comand.CommandText = querytext( "Virtuos");
-                pol = comand.ExecuteScalar<string>();
+                command.CommandText = querytext( "Virtuos");
+                sum = command.ExecuteScalar<string>();
 
-                App.Virtuos = Convert.ToInt32(pol);
-                App.Virtuos_dz = Math.Round(Convert.ToDouble(pol) * kof);
+                App.Virtuos = Convert.ToInt32(sum);
+                App.Virtuos_dz = Math.Round(Convert.ToDouble(sum) * coeff);
                 model.VirtuosSum = Empty.Spaces(App.Virtuos.ToString());
                 model.VirtuosIncome = Empty.Spaces(App.Virtuos_dz.ToString());
             }
@@ -94,19 +94,19 @@ namespace PrivoMex.View
             }
 
             // Bravo also requires an amount of at least 5000.
-            if (App.amount >= 5000 && tick <= 75)
+            if (App.amount >= 5000 && ageAtEnd <= 75)
             {
-                comand.CommandText = querytext( "Bravo");
-                pol = comand.ExecuteScalar<string>();
+                command.CommandText = querytext( "Bravo");
+                sum = command.ExecuteScalar<string>();
             }
             else
             {
-                pol = "Не доступно";
+                sum = "Не доступно";
             }
-            if (pol != "Не доступно")
+            if (sum != "Не доступно")
             {
-                App.Bravo = Convert.ToInt32(pol);
-                App.Bravo_dz = Math.Round(Convert.ToDouble(pol) * kof);
+                App.Bravo = Convert.ToInt32(sum);
+                App.Bravo_dz = Math.Round(Convert.ToDouble(sum) * coeff);
                 model.BravoSum = Empty.Spaces(App.Bravo.ToString());
                 model.BravoIncome = Empty.Spaces(App.Bravo_dz.ToString());
             }
@@ -117,19 +117,19 @@ namespace PrivoMex.View
             }
             // Only ages 65 to 75, terms up to 15 and age plus term up to 85; age 70 with 15 years
             // just passes.
-            if (App.amount >= 5000 && App.age >= 65 && App.age <= 75 && Convert.ToInt32(App.period) <= 15 && tick <= 85)
+            if (App.amount >= 5000 && App.age >= 65 && App.age <= 75 && Convert.ToInt32(App.period) <= 15 && ageAtEnd <= 85)
             {
-                comand.CommandText = querytext( "BravoPlus");
-                pol = comand.ExecuteScalar<string>();
+                command.CommandText = querytext( "BravoPlus");
+                sum = command.ExecuteScalar<string>();
             }
             else
             {
-                pol = "Не доступно";
+                sum = "Не доступно";
             }
-            if (pol != "Не доступно")
+            if (sum != "Не доступно")
             {
-                App.BravoPlus = Convert.ToInt32(pol);
-                App.BravoPlus_dz = Math.Round(Convert.ToDouble(pol) * kof);
+                App.BravoPlus = Convert.ToInt32(sum);
+                App.BravoPlus_dz = Math.Round(Convert.ToDouble(sum) * coeff);
                 model.BravoPlusSum = Empty.Spaces(App.BravoPlus.ToString());
                 model.BravoPlusIncome = Empty.Spaces(App.BravoPlus_dz.ToString());
             }
