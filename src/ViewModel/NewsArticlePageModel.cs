@@ -27,10 +27,10 @@ namespace PrivoMex.ViewModel
         public NewsArticlePageModel(NewsFeedItemModel item)
         {            
             id = item.ID;
-            LoadNewsFeed();
+            LoadNewsArticle();
         }
 
-        private async void LoadNewsFeed()
+        private async void LoadNewsArticle()
         {
             try
             {
